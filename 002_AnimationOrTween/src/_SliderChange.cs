@@ -1,0 +1,10 @@
+using UnityEngine;
+
+public class _SliderChange : MonoBehaviour {
+    public UIFilledSprite LSlider;
+    public UIFilledSprite RSlider;
+
+	void SliderChange () {
+	
+	}
+}
