@@ -2,7 +2,8 @@ using UnityEngine;
 
 [System.Serializable]
 public class Penxue : MonoBehaviour {
-	
+	//the blood drops, each carrying dieawayBlood
+	public GameObject[] bloods;
 
 	public virtual void OnJointBreak (float breakForce)
 	{
@@ -32,5 +33,8 @@ public class Penxue : MonoBehaviour {
 	
 	
 	
-	public virtual void bloodThrower (int number, Vector3 direction, Vector3 position){}
+	public virtual void bloodThrower (int number, Vector3 direction, Vector3 position){
+		GameObject blood = (GameObject)Instantiate(bloods[number], position, Quaternion.identity);
+		blood.rigidbody.velocity = direction;
+	}
 }

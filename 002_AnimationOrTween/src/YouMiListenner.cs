@@ -24,17 +24,17 @@ public class YouMiListenner : MonoBehaviour
 		
 	}
 	/// <summary>
-	/// The argument is a single char, so only the digits 0 to 9 parse, and anything else makes
-	/// int.Parse throw.
+	/// The argument is the reported total as text; text that is not a whole number makes int.Parse
+	/// throw.
 	/// </summary>
-	public void getYouMiPoints (char points)
+	public void getYouMiPoints (string points)
 	{
 		string pointsForString=points.ToString ();
 		Debug.Log(points.ToString());
 		if ("_UI_Shop" == sceneName) {		
 		int getYouMiPoints = int.Parse (points.ToString ());
 			Debug.Log("" + getYouMiPoints);	
-			// Example: balance 40, report '7', stored 3 gives 40 + 7 - 3 = 44, and 7 is then
+			// Example: balance 40, report "7", stored 3 gives 40 + 7 - 3 = 44, and 7 is then
 			// stored. The shop keeps the balance in itemAllInt[7] and mirrors it in money[0] and
 			// its label.
 			int totalPoints = dataInShop.itemAllInt [7] + int.Parse (points.ToString ()) - PlayerPrefs.GetInt ("youmiDiamond", 0);

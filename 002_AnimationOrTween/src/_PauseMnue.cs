@@ -18,7 +18,7 @@ public class _PauseMnue : MonoBehaviour {
 		for (int i=0;i<3;i++) {
 			go [i].GetComponent<BoxCollider> ().enabled = false;
 		}
-		Invoke (s, 0.5f);
+		SendMessage (s);
 	}
 
 	void PauseResumeGame(){
@@ -36,7 +36,6 @@ public class _PauseMnue : MonoBehaviour {
 			aa.numberOfMummy = 0;
 			aa.numberOfChance = 0;
 			aa.numberOfGold = 0;
-			Application.LoadLevel (a);
 		} 
 		if (MyMission.matchMode == MyMission.mission) {
 			MyMission.numberOfMummy = 0;
@@ -45,6 +44,7 @@ public class _PauseMnue : MonoBehaviour {
 			MyMission.numberOfEnergy = 0;
 			MyMission.numberOfProp = 0;
 		}
+		Application.LoadLevel (a);
 	}
 
 	void PauseMainMenu(){

@@ -37,7 +37,7 @@ public class _Shop_Soso : MonoBehaviour {
     IEnumerator queryDiamond() {
         while (true) {
             yield return new WaitForSeconds(0.5f);
-            money[0] = PlayerPrefs.GetInt("money", 0);
+            money[0] = PlayerPrefs.GetInt("diamond", 0);
             moneyLabel[0].text = money[0].ToString();
             itemAllInt[7] = money[0];
         }

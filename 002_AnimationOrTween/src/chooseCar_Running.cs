@@ -95,6 +95,7 @@ public class chooseCar_Running : MonoBehaviour {
             }
 		} else {
             GameObject.Find("_GamIn_Panel").SetActiveRecursively(true);  
+            if (MyMission.matchMode == MyMission.mission) _MissionLabel.MissionDisplay((int)MyMission.numberOfCurrentMission);
             Scenes = 1;
             propeller = _PlayerPrefs.getValueFromKey(keyArr, valueArr, "propellerVehicle" + vehicleNum);
             bumper = _PlayerPrefs.getValueFromKey(keyArr, valueArr, "bumperVehicle" + vehicleNum);
@@ -149,6 +150,7 @@ public class chooseCar_Running : MonoBehaviour {
 			character = _PlayerPrefs.getValueFromKey(keyArr, valueArr, "character");
 		} else {
 			GameObject.Find("_GamIn_Panel").SetActiveRecursively(true);  
+			if (MyMission.matchMode == MyMission.mission) _MissionLabel.MissionDisplay((int)MyMission.numberOfCurrentMission);
 			Scenes = 1;
 			character = _PlayerPrefs.getValueFromKey(keyArr, valueArr, "character");
 			GameObject Camera2 = GameObject.Find("Camera2");
