@@ -73,12 +73,12 @@ namespace UnityEngine
 
 	public static class Mathf
 	{
-		public const float PI = (float)Math.PI;
-		public static float Sin(float f) { return (float)Math.Sin(f); }
-		public static float Cos(float f) { return (float)Math.Cos(f); }
-		public static float Sqrt(float f) { return (float)Math.Sqrt(f); }
-		public static float Abs(float f) { return Math.Abs(f); }
-		public static float Clamp01(float f) { return Math.Max(0, Math.Min(1, f)); }
+		internal const float PI = (float)Math.PI;
+		internal static float Sin(float f) { return (float)Math.Sin(f); }
+		internal static float Cos(float f) { return (float)Math.Cos(f); }
+		internal static float Sqrt(float f) { return (float)Math.Sqrt(f); }
+		internal static float Abs(float f) { return Math.Abs(f); }
+		internal static float Clamp01(float f) { return Math.Max(0, Math.Min(1, f)); }
 		public static float Round(float f) { return (float)Math.Round(f, MidpointRounding.ToEven); }
 		public static int CeilToInt(float f) { return (int)Math.Ceiling(f); }
 		public static int FloorToInt(float f) { return (int)Math.Floor(f); }
