@@ -11,13 +11,12 @@ public class _EditorMethod {
 		if (vehicle == 0){
 			vehicle = 1;
 		}
-		string[] names = new string[]{"wheels","engine","transmission","bumper","propeller","fuelTank"};
 		float[][] perLevel = new float[][]{wheels,engine,transmission,bumper,propeller,fuelTank};
 		float[] result = new float[5];
 		for (int k=0;k<=4;k++){
 			result[k] = self[vehicle-1][k];
-			for (int p=0;p<=names.Length-1;p++){
-				result[k] += _PlayerPrefs.getValueFromKey(_PlayerPrefs.keyArr, values, names[p] + "Vehicle" + vehicle) * perLevel[p][k];
+			for (int p=0;p<=perLevel.Length-1;p++){
+				result[k] += _PlayerPrefs.getValueFromKey(_PlayerPrefs.keyArr, values, _PlayerPrefs.parts[p] + "Vehicle" + vehicle) * perLevel[p][k];
 			}
 		}
 		return result;

@@ -14,7 +14,8 @@ public class _PlayerPrefs {
 		"Vehicle","character"
 	};
 	public static string theScene;
-	private static string[] parts = new string[]{"wheels","engine","transmission","bumper","propeller","fuelTank"};
+	//the six parts of a vehicle, in the order of keyArr
+	public static string[] parts = new string[]{"wheels","engine","transmission","bumper","propeller","fuelTank"};
 
 	//0 when the key is not there
 	public static int getValueFromKey(string[] keys, int[] values, string key){
