@@ -114,6 +114,23 @@ public class GarageTests : Game
 		Assert.Equal("w3", Sprite("Panelm2/W0"));
 	}
 
+	[Fact]
+	public void WheelsBoughtTwiceInOneVisitTakeTheLastLevelsSize()
+	{
+		GameObject button = Garage("wheels", 3, 0, 10000, 1000);
+		Click("Lv2");
+		Click("_UI_Modified_Mask_Money");
+		Host.Step(0);
+		Click(button);
+		Host.Step(0);
+		Click("Lv3");
+		Click("_UI_Modified_Mask_Diamond");
+		Host.Step(0);
+
+		Assert.Equal(3, Money("wheelsVehicle3")[2]);
+		Assert.Equal(1.24f, Find("Panelm3/W0").transform.localScale.x, 4);
+	}
+
 	// Vehicle 1: level 1 costs 100 coins only, level 2 200 or 10, level 3 300 or 20; wheels one place on.
 	[Theory]
 	[InlineData("engine", 0, 100, 99, true, false)]
