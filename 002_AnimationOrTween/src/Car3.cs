@@ -1,6 +1,9 @@
 /*
- * The vehicle: its petrol, its acceleration fuel and the time left before another violent hit counts.
- * initGraphic sets it up from the properties that DataInGame worked out into aa.tempArr.
+ * A plain stand-in for the vehicle's driving script, which is not among these scripts and is not rebuilt.
+ * It holds only what the game's scripts read (thePetrol, theAccelarateOil, violentTimeLimit), and
+ * initGraphic sets the car up from the properties that DataInGame worked out into aa.tempArr. Driving,
+ * using up petrol and boost, the HUD's shared values (aa.zhizhen, aa.sliderValue, aa.statistics) and the
+ * race's end (_Flipper.dataTotols, _Flipper.Pause) are that script's part.
  */
 using UnityEngine;
 
