@@ -26,7 +26,7 @@ public class IntroAndMenuTests : Game
 			GameObject a = Go("A"), b = Go("B"), p = Go("P");
 			Add<_Animotion_Act1>("Acts").action = new[] { Act(a, 1, Go("S0", a), new Vector3(10, 0, 0)), Act(b, 2, Go("S1", b), new Vector3(0, 5, 0)) };
 			cam = Go("Cam");
-			cam.AddComponent<BlurEffect>(); cam.AddComponent<GrayscaleEffect>(); cam.AddComponent<ScreenOverlay>(); cam.AddComponent<Vignetting>();
+			cam.AddComponent<BlurEffect>(); cam.AddComponent<GrayscaleEffect>().enabled = false; cam.AddComponent<ScreenOverlay>(); cam.AddComponent<Vignetting>();
 			var effects = cam.AddComponent<_Animotion_Camera>();
 			effects.cameraAct = cam;
 			effects.actionCamera = new[] { Effect(.5f, 1, 3), Effect(.5f, 2, 0), Effect(0, 3, 1) };
@@ -52,7 +52,7 @@ public class IntroAndMenuTests : Game
 		var overlay = cam.GetComponent<ScreenOverlay>();
 		Host.Step(1.1f);
 		Assert.Equal("Hi", text.text);
-		Assert.True(blur.enabled && blur.iterations == 3);
+		Assert.True(blur.enabled && blur.iterations == 3 && cam.GetComponent<GrayscaleEffect>().enabled);
 		Assert.Equal(.6f, overlay.intensity);
 		Assert.Null(GameObject.Find("B"));
 		Host.Step(1);

@@ -101,8 +101,8 @@ public class RaceTests : Game
 			Add<UILabel>("LabelForEnergy"); Add<UILabel>("LabelForPetrol");
 		});
 		Host.Step(0.1f);
-		GameObject.Find("saw").SendMessage("OnTriggerEnter", head.collider);
-		foreach (var c in new[] { head, zombie }) GameObject.Find("bumper_box").SendMessage("OnTriggerExit", c.collider);
+		for (int i = 0; i < 2; i++) GameObject.Find("saw").SendMessage("OnTriggerEnter", head.collider);
+		foreach (var c in new[] { head, head, zombie }) GameObject.Find("bumper_box").SendMessage("OnTriggerExit", c.collider);
 		Assert.Equal(mass, head.rigidbody.mass, 3);
 		Assert.False(head.rigidbody.isKinematic);
 		Assert.Equal(force, head.GetComponent<CharacterJoint>().breakForce);

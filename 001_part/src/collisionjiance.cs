@@ -1,4 +1,5 @@
 using UnityEngine;
+using System.Collections.Generic;
 
 [System.Serializable]
 public class collisionjiance : MonoBehaviour {
@@ -10,6 +11,8 @@ public class collisionjiance : MonoBehaviour {
 
 	public string[] keyArr;
 
+	private HashSet<Rigidbody> limp = new HashSet<Rigidbody>();
+
 	public virtual void OnTriggerEnter (Collider other){
 		var present = true;
 		
@@ -17,6 +20,7 @@ public class collisionjiance : MonoBehaviour {
 			other.gameObject.name == "Bip01 L Calf" || other.gameObject.name == "Bip01 R Calf" || other.gameObject.name == "Bip01 Neck" ||
 		    other.gameObject.name == "Bip01 L UpperArm" || other.gameObject.name == "Bip01 R UpperArm" || other.gameObject.name == "Bip01 L Forearm" ||
 		    other.gameObject.name == "Bip01 R Forearm" || other.gameObject.name == "Bip01 Head"){
+				if (!limp.Add(other.rigidbody)) return;
 	            other.gameObject.rigidbody.isKinematic = false;
 				other.gameObject.rigidbody.mass = other.gameObject.rigidbody.mass * (1- level_Bum*0.2f);
 		}

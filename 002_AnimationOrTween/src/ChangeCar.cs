@@ -26,7 +26,7 @@ public class ChangeCar : MonoBehaviour {
 		carA.enabled = false;
 		if (A>0){
 			carA.enabled = true;
-			carA.spriteName = ChangeA[Body*3+2];
+			carA.spriteName = ChangeA[Body*3+A-1];
 		}
 		carB.enabled = false;
 		if (B>0){

@@ -130,7 +130,7 @@ public class _AnimationForButton : MonoBehaviour {
 			// and shows texts[3]. Purchase steps use odd text indices, counter * 2 + 1.
 			counter++;
 			Debug.Log("counter : "+counter);
-			transform.position=positions[counter];	
+			if(counter<=6)transform.position=positions[counter];	
 				for(int i=0;i<=backgrounds.Length-1;i++)
 				{
 					backgrounds[i].enabled=false;

@@ -17,6 +17,9 @@ public class _Animotion_Camera : MonoBehaviour {
 		if (actionCamera[_int].cameraEffects==1){
 			BlurEffect(true,(int)actionCamera[_int].minMax);
 		}
+		if (actionCamera[_int].cameraEffects==2){
+			GrayscaleEffect(true,actionCamera[_int].minMax);
+		}
 		if (actionCamera[_int].cameraEffects==3){
 			StartCoroutine(ScreenOverlayEffect(actionCamera[_int].minMax,actionCamera[_int].cameraOverTimer));
 		}

@@ -1,4 +1,5 @@
 using UnityEngine;
+using System.Collections.Generic;
 
 public class collisionJiance : MonoBehaviour {
 
@@ -6,6 +7,7 @@ public class collisionJiance : MonoBehaviour {
     public int level_Bum;
     private string[] keyArr;
     private int[] valueArr;
+    private HashSet<Rigidbody> limp = new HashSet<Rigidbody>();
 
     public AudioClip scream;
     public AudioClip soundOfCollision;
@@ -30,7 +32,7 @@ public class collisionJiance : MonoBehaviour {
 						|| other.gameObject.name == "Bip01 L UpperArm" || other.gameObject.name == "Bip01 R UpperArm"
 						|| other.gameObject.name == "Bip01 L Forearm" || other.gameObject.name == "Bip01 R Forearm"
 						|| other.gameObject.name == "Bip01 Head") {
-			
+			if (!limp.Add(other.rigidbody)) return;
 
 			other.gameObject.rigidbody.isKinematic = false;
 			
