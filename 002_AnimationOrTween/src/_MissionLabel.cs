@@ -2,10 +2,10 @@ using UnityEngine;
 
 public class _MissionLabel : MonoBehaviour {
     
-    public static void MissionDisplay(int a)
+    public static void MissionDisplay(int mission)
     {
         #region =================Mission List==================
-        string[] temArr = new string[]{
+        string[] missions = new string[]{
 
             "Jump over the cliff and get to the finishing point",
 
@@ -110,32 +110,32 @@ public class _MissionLabel : MonoBehaviour {
             "Complete X-meter continued leap in the air and get to the finishing point"
         };
         #endregion
-        GameObject aaa = new GameObject();
-        GameObject bbb = new GameObject();
-        UILabel xxx ;
-        UISlicedSprite yyy ;
+        GameObject labelObject = new GameObject();
+        GameObject backGroundObject = new GameObject();
+        UILabel label ;
+        UISlicedSprite backGround ;
 
-        aaa.name = "MissionLabel";
-        bbb.name = "MissionBackGround";
+        labelObject.name = "MissionLabel";
+        backGroundObject.name = "MissionBackGround";
         
-        aaa.transform.parent = GameObject.Find("_GamIn_Panel").transform;
-        bbb.transform.parent = GameObject.Find("_GamIn_Panel").transform;
+        labelObject.transform.parent = GameObject.Find("_GamIn_Panel").transform;
+        backGroundObject.transform.parent = GameObject.Find("_GamIn_Panel").transform;
         
-        aaa.transform.localPosition = new Vector3(0, 0, -70);
-        bbb.transform.localPosition = new Vector3(0, 0,0);
+        labelObject.transform.localPosition = new Vector3(0, 0, -70);
+        backGroundObject.transform.localPosition = new Vector3(0, 0,0);
         
-        xxx = aaa.AddComponent<UILabel>() as UILabel;
-        yyy = bbb.AddComponent<UISlicedSprite>() as UISlicedSprite;
-        yyy.atlas = GameObject.Find("_RButton_Background").GetComponent<UISlicedSprite>().atlas;
-        yyy.spriteName = "_UI_GameLevel_BackGround";
-        yyy.transform.localScale = new Vector3(960, 640, 0);
+        label = labelObject.AddComponent<UILabel>();
+        backGround = backGroundObject.AddComponent<UISlicedSprite>();
+        backGround.atlas = GameObject.Find("_RButton_Background").GetComponent<UISlicedSprite>().atlas;
+        backGround.spriteName = "_UI_GameLevel_BackGround";
+        backGround.transform.localScale = new Vector3(960, 640, 0);
         
-        bbb.AddComponent<BoxCollider>().size = new Vector3(1, 1, -270);
-        bbb.AddComponent<_MissionLabelTool>();
+        backGroundObject.AddComponent<BoxCollider>().size = new Vector3(1, 1, -270);
+        backGroundObject.AddComponent<_MissionLabelTool>();
 
-        xxx.font = GameObject.Find("_Label_Day").GetComponent<UILabel>().font;
-        xxx.transform.localScale = new Vector3(35, 35, 0);
-        xxx.text = temArr[a];
+        label.font = GameObject.Find("_Label_Day").GetComponent<UILabel>().font;
+        label.transform.localScale = new Vector3(35, 35, 0);
+        label.text = missions[mission];
     }
     
 
