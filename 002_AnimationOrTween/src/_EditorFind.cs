@@ -2,44 +2,33 @@ using UnityEngine;
 
 public class _EditorFind : MonoBehaviour
 {
-	public static GameObject FindGO(GameObject GO, string STR)
+	public static GameObject FindGO(GameObject parent, string child)
 	{
-		GameObject result = GameObject.Find(GO.name + "/" + STR);
-		return result;
+		return GameObject.Find(parent.name + "/" + child);
 	}
 
-	public static UISprite FindUI_S(GameObject GO, string STR)
+	public static UISprite FindUI_S(GameObject parent, string child)
 	{
-		GameObject gameObject = GameObject.Find(GO.name + "/" + STR);
-		UISprite component = gameObject.GetComponent<UISprite>();
-		return component;
+		return GameObject.Find(parent.name + "/" + child).GetComponent<UISprite>();
 	}
 
-	public static UISlicedSprite FindUI_SS(GameObject GO, string STR)
+	public static UISlicedSprite FindUI_SS(GameObject parent, string child)
 	{
-		GameObject gameObject = GameObject.Find(GO.name + "/" + STR);
-		UISlicedSprite component = gameObject.GetComponent<UISlicedSprite>();
-		return component;
+		return GameObject.Find(parent.name + "/" + child).GetComponent<UISlicedSprite>();
 	}
 
-	public static UIButtonMessage FindUI_BM(GameObject GO, string STR)
+	public static UIButtonMessage FindUI_BM(GameObject parent, string child)
 	{
-		GameObject gameObject = GameObject.Find(GO.name + "/" + STR);
-		UIButtonMessage component = gameObject.GetComponent<UIButtonMessage>();
-		return component;
+		return GameObject.Find(parent.name + "/" + child).GetComponent<UIButtonMessage>();
 	}
 
-	public static UILabel FindUI_L(GameObject GO, string STR)
+	public static UILabel FindUI_L(GameObject parent, string child)
 	{
-		GameObject gameObject = GameObject.Find(GO.name + "/" + STR);
-		UILabel component = gameObject.GetComponent<UILabel>();
-		return component;
+		return GameObject.Find(parent.name + "/" + child).GetComponent<UILabel>();
 	}
 
-	public static UIFilledSprite FindUI_FS(GameObject GO, string STR)
+	public static UIFilledSprite FindUI_FS(GameObject parent, string child)
 	{
-		GameObject gameObject = GameObject.Find(GO.name + "/" + STR);
-		UIFilledSprite component = gameObject.GetComponent<UIFilledSprite>();
-		return component;
+		return GameObject.Find(parent.name + "/" + child).GetComponent<UIFilledSprite>();
 	}
 }
