@@ -126,11 +126,8 @@ public class _ChooesCar : MonoBehaviour
 	{
 		_EditorMethod.maskDisplay(true, Mask, maskLv);
 		this.maskLvSpr = new UISprite[this.maskLv.Length];
-		GameObject gameObject = GameObject.Find("/GameObject/_Pop_UP/Anchor/Panel/_UI_Modified_Mask_Money");
-		UIButtonMessage uibuttonMessage = gameObject.GetComponent<UIButtonMessage>();
-		uibuttonMessage.target = base.gameObject;
-		UIButtonMessage uibuttonMessage2 = GameObject.Find("/GameObject/_Pop_UP/Anchor/Panel/_UI_Modified_Mask_Diamond").GetComponent<UIButtonMessage>();
-		uibuttonMessage2.target = base.gameObject;
+		GameObject.Find("/GameObject/_Pop_UP/Anchor/Panel/_UI_Modified_Mask_Money").GetComponent<UIButtonMessage>().target = base.gameObject;
+		GameObject.Find("/GameObject/_Pop_UP/Anchor/Panel/_UI_Modified_Mask_Diamond").GetComponent<UIButtonMessage>().target = base.gameObject;
 		if ("wheels" != this.componentName)
 		{
 			if ("propeller" != this.componentName && "fuelTank" != this.componentName)
@@ -138,8 +135,7 @@ public class _ChooesCar : MonoBehaviour
 				for (int i = 0; i <= this.maskLv.Length - 1; i++)
 				{
 					this.maskLvSpr[i] = _EditorFind.FindUI_S(this.maskLv[i], "Background");
-					UIButtonMessage uibuttonMessage3 = this.maskLv[i].GetComponent<UIButtonMessage>();
-					uibuttonMessage3.target = base.gameObject;
+					this.maskLv[i].GetComponent<UIButtonMessage>().target = base.gameObject;
 					_EditorMethod.Mathe(this.itmesMoney[(this.vehicleNum - 1) * 3 + i], this.maskLv[i], "_LabelMoney");
 					if (i != 0)
 					{
@@ -191,8 +187,7 @@ public class _ChooesCar : MonoBehaviour
 			for (int j = 0; j <= this.maskLv.Length - 1; j++)
 			{
 				this.maskLvSpr[j] = _EditorFind.FindUI_S(this.maskLv[j], "Background");
-				UIButtonMessage uibuttonMessage4 = this.maskLv[j].GetComponent<UIButtonMessage>();
-				uibuttonMessage4.target = base.gameObject;
+				this.maskLv[j].GetComponent<UIButtonMessage>().target = base.gameObject;
 				_EditorMethod.Mathe(this.itmesMoney[(this.vehicleNum - 1) * 4 + j + 1], this.maskLv[j], "_LabelMoney");
 				if (j != 0)
 				{
@@ -285,13 +280,13 @@ public class _ChooesCar : MonoBehaviour
 		_EditorMethod.HideChooesBack(this.maskLv, 0);
 		this.displayMoney[0].text = this.itmesMoney[(this.vehicleNum - 1) * 3].ToString();
 		this.displayMoney[1].text = this.itmesDiamond[(this.vehicleNum - 1) * 3].ToString();
-		int num = this.Data.getInt[0] - this.itmesMoney[(this.vehicleNum - 1) * 3];
-        if (num >= 0)
+		int moneyLeft = this.Data.getInt[0] - this.itmesMoney[(this.vehicleNum - 1) * 3];
+        if (moneyLeft >= 0)
         {
             this.Data.Money(this.itmesMoney[(this.vehicleNum - 1) * 3], 0);
             _EditorMethod.MoneyFind("Money", true, Color.white);
         }
-		if (num < 0)
+		if (moneyLeft < 0)
 		{
 			_EditorMethod.MoneyFind("Money", false, Color.grey);
 		}
@@ -307,23 +302,23 @@ public class _ChooesCar : MonoBehaviour
 		_EditorMethod.HideChooesBack(this.maskLv, 1);
 		this.displayMoney[0].text = this.itmesMoney[(this.vehicleNum - 1) * 3 + 1].ToString();
 		this.displayMoney[1].text = this.itmesDiamond[(this.vehicleNum - 1) * 3 + 1].ToString();
-		int num = this.Data.getInt[0] - this.itmesMoney[(this.vehicleNum - 1) * 3 + 1];
-		if (num >= 0)
+		int moneyLeft = this.Data.getInt[0] - this.itmesMoney[(this.vehicleNum - 1) * 3 + 1];
+		if (moneyLeft >= 0)
 		{
 			this.Data.Money(this.itmesMoney[(this.vehicleNum - 1) * 3 + 1], 0);
 			_EditorMethod.MoneyFind("Money", true, Color.white);
 		}
-		if (num < 0)
+		if (moneyLeft < 0)
 		{
 			_EditorMethod.MoneyFind("Money", false, Color.grey);
 		}
-		int num2 = this.Data.getInt[1] - this.itmesDiamond[(this.vehicleNum - 1) * 3 + 1];
-		if (num2 >= 0)
+		int diamondsLeft = this.Data.getInt[1] - this.itmesDiamond[(this.vehicleNum - 1) * 3 + 1];
+		if (diamondsLeft >= 0)
 		{
 			this.Data.Money(this.itmesDiamond[(this.vehicleNum - 1) * 3 + 1], 1);
 			_EditorMethod.MoneyFind("Diamond", true, Color.white);
 		}
-		if (num2 < 0)
+		if (diamondsLeft < 0)
 		{
 			_EditorMethod.MoneyFind("Diamond", false, Color.grey);
 		}
@@ -338,23 +333,23 @@ public class _ChooesCar : MonoBehaviour
 		_EditorMethod.HideChooesBack(this.maskLv, 2);
 		this.displayMoney[0].text = this.itmesMoney[(this.vehicleNum - 1) * 3 + 2].ToString();
 		this.displayMoney[1].text = this.itmesDiamond[(this.vehicleNum - 1) * 3 + 2].ToString();
-		int num = this.Data.getInt[0] - this.itmesMoney[(this.vehicleNum - 1) * 3 + 2];
-		if (num >= 0)
+		int moneyLeft = this.Data.getInt[0] - this.itmesMoney[(this.vehicleNum - 1) * 3 + 2];
+		if (moneyLeft >= 0)
 		{
 			this.Data.Money(this.itmesMoney[(this.vehicleNum - 1) * 3 + 2], 0);
 			_EditorMethod.MoneyFind("Money", true, Color.white);
 		}
-		if (num < 0)
+		if (moneyLeft < 0)
 		{
 			_EditorMethod.MoneyFind("Money", false, Color.grey);
 		}
-		int num2 = this.Data.getInt[1] - this.itmesDiamond[(this.vehicleNum - 1) * 3 + 2];
-		if (num2 >= 0)
+		int diamondsLeft = this.Data.getInt[1] - this.itmesDiamond[(this.vehicleNum - 1) * 3 + 2];
+		if (diamondsLeft >= 0)
 		{
 			this.Data.Money(this.itmesDiamond[(this.vehicleNum - 1) * 3 + 2], 1);
 			_EditorMethod.MoneyFind("Diamond", true, Color.white);
 		}
-		if (num2 < 0)
+		if (diamondsLeft < 0)
 		{
 			_EditorMethod.MoneyFind("Diamond", false, Color.grey);
 		}
@@ -369,23 +364,23 @@ public class _ChooesCar : MonoBehaviour
 		_EditorMethod.HideChooesBack(this.maskLv, 2);
 		this.displayMoney[0].text = this.itmesMoney[(this.vehicleNum - 1) * 3 + 2].ToString();
 		this.displayMoney[1].text = this.itmesDiamond[(this.vehicleNum - 1) * 3 + 2].ToString();
-		int num = this.Data.getInt[0] - this.itmesMoney[(this.vehicleNum - 1) * 3 + 2];
-		if (num >= 0)
+		int moneyLeft = this.Data.getInt[0] - this.itmesMoney[(this.vehicleNum - 1) * 3 + 2];
+		if (moneyLeft >= 0)
 		{
 			this.Data.Money(this.itmesMoney[(this.vehicleNum - 1) * 3 + 2], 0);
 			_EditorMethod.MoneyFind("Money", true, Color.white);
 		}
-		if (num < 0)
+		if (moneyLeft < 0)
 		{
 			_EditorMethod.MoneyFind("Money", false, Color.grey);
 		}
-		int num2 = this.Data.getInt[1] - this.itmesDiamond[(this.vehicleNum - 1) * 3 + 2];
-		if (num2 >= 0)
+		int diamondsLeft = this.Data.getInt[1] - this.itmesDiamond[(this.vehicleNum - 1) * 3 + 2];
+		if (diamondsLeft >= 0)
 		{
 			this.Data.Money(this.itmesDiamond[(this.vehicleNum - 1) * 3 + 2], 1);
 			_EditorMethod.MoneyFind("Diamond", true, Color.white);
 		}
-		if (num2 < 0)
+		if (diamondsLeft < 0)
 		{
 			_EditorMethod.MoneyFind("Diamond", false, Color.grey);
 		}
@@ -400,28 +395,27 @@ public class _ChooesCar : MonoBehaviour
 		this.sprChange.color = Color.white;
 		UnityEngine.Debug.Log(this.sprChange.spriteName);
 		this.Data.MoneyOver(0);
-		int num = _EditorMethod.FindChangeIndex(this.sprChange, this.SprNameLv) + 1;
+		int level = _EditorMethod.FindChangeIndex(this.sprChange, this.SprNameLv) + 1;
 		for (int i = 0; i <= this.dataValue.Length - 1; i++)
 		{
 			if (this.componentName + "Vehicle" + this.dataValue[20] == this.dataKey[i])
 			{
 				if (this.componentName == "wheels")
 				{
-					this.Data.SetInt(i, num - 1 - 4 * (this.vehicleNum - 1));
+					this.Data.SetInt(i, level - 1 - 4 * (this.vehicleNum - 1));
 				}
 				else
 				{
-					this.Data.SetInt(i, num);
+					this.Data.SetInt(i, level);
 				}
 			}
 		}
         if (this.vehicleNum < 4)
         {
-            GameObject gameObject = GameObject.Find("Panelm" + this.dataValue[20]);
-            gameObject.GetComponent<ChangeCar>().selectCar(0, _PlayerPrefs.getValueFromKey(this.Data.getIntName, this.Data.getInt, "propellerVehicle" + this.dataValue[20]), _PlayerPrefs.getValueFromKey(this.Data.getIntName, this.Data.getInt, "bumperVehicle" + this.dataValue[20]), this.dataValue[21], _PlayerPrefs.getValueFromKey(this.Data.getIntName, this.Data.getInt, "wheelsVehicle" + this.dataValue[20]));
+            GameObject.Find("Panelm" + this.dataValue[20]).GetComponent<ChangeCar>().selectCar(0, _PlayerPrefs.getValueFromKey(this.Data.getIntName, this.Data.getInt, "propellerVehicle" + this.dataValue[20]), _PlayerPrefs.getValueFromKey(this.Data.getIntName, this.Data.getInt, "bumperVehicle" + this.dataValue[20]), this.dataValue[21], _PlayerPrefs.getValueFromKey(this.Data.getIntName, this.Data.getInt, "wheelsVehicle" + this.dataValue[20]));
         }
 		this.properties = GameObject.Find("Slider").GetComponentsInChildren<UIFilledSprite>();
-		this.properties = _EditorMethod.calculategraphics(this.properties, this.dataValue[20], this.Data.GetComponent<_Data>().getInt, this.self, this.wheels, this.engine, this.transmission, this.bumper, this.propeller, this.fuelTank);
+		this.properties = _EditorMethod.calculategraphics(this.properties, this.dataValue[20], this.Data.getInt, this.self, this.wheels, this.engine, this.transmission, this.bumper, this.propeller, this.fuelTank);
 	}
 
 	private void chooesOverDiamond()
@@ -432,29 +426,28 @@ public class _ChooesCar : MonoBehaviour
 		this.sprChangeLabel.text = this.SprLB;
 		this.sprChange.color = Color.white;
 		this.Data.MoneyOver(1);
-		int num = _EditorMethod.FindChangeIndex(this.sprChange, this.SprNameLv) + 1;
-		UnityEngine.Debug.Log(num + ",xa");
+		int level = _EditorMethod.FindChangeIndex(this.sprChange, this.SprNameLv) + 1;
+		UnityEngine.Debug.Log(level + ",xa");
 		for (int i = 0; i <= this.dataValue.Length - 1; i++)
 		{
 			if (this.componentName + "Vehicle" + this.dataValue[20] == this.dataKey[i])
 			{
 				if (this.componentName == "wheels")
 				{
-					this.Data.SetInt(i, num - 1 - 4 * (this.vehicleNum - 1));
+					this.Data.SetInt(i, level - 1 - 4 * (this.vehicleNum - 1));
 				}
 				else
 				{
-					this.Data.SetInt(i, num);
+					this.Data.SetInt(i, level);
 				}
 			}
 		}
         if (this.vehicleNum < 4)
         {
-            GameObject gameObject = GameObject.Find("Panelm" + this.dataValue[20]);
-            gameObject.GetComponent<ChangeCar>().selectCar(0, _PlayerPrefs.getValueFromKey(this.Data.getIntName, this.Data.getInt, "propellerVehicle" + this.dataValue[20]), _PlayerPrefs.getValueFromKey(this.Data.getIntName, this.Data.getInt, "bumperVehicle" + this.dataValue[20]), this.dataValue[21], _PlayerPrefs.getValueFromKey(this.Data.getIntName, this.Data.getInt, "wheelsVehicle" + this.dataValue[20]));
+            GameObject.Find("Panelm" + this.dataValue[20]).GetComponent<ChangeCar>().selectCar(0, _PlayerPrefs.getValueFromKey(this.Data.getIntName, this.Data.getInt, "propellerVehicle" + this.dataValue[20]), _PlayerPrefs.getValueFromKey(this.Data.getIntName, this.Data.getInt, "bumperVehicle" + this.dataValue[20]), this.dataValue[21], _PlayerPrefs.getValueFromKey(this.Data.getIntName, this.Data.getInt, "wheelsVehicle" + this.dataValue[20]));
         }
 		this.properties = GameObject.Find("Slider").GetComponentsInChildren<UIFilledSprite>();
-		this.properties = _EditorMethod.calculategraphics(this.properties, this.dataValue[20], this.Data.GetComponent<_Data>().getInt, this.self, this.wheels, this.engine, this.transmission, this.bumper, this.propeller, this.fuelTank);
+		this.properties = _EditorMethod.calculategraphics(this.properties, this.dataValue[20], this.Data.getInt, this.self, this.wheels, this.engine, this.transmission, this.bumper, this.propeller, this.fuelTank);
 	}
 
 	private void Wheelchooes1()
@@ -466,13 +459,13 @@ public class _ChooesCar : MonoBehaviour
 		_EditorMethod.HideChooesBack(this.maskLv, 0);
 		this.displayMoney[0].text = this.itmesMoney[(this.vehicleNum - 1) * 4 + 1].ToString();
 		this.displayMoney[1].text = this.itmesDiamond[(this.vehicleNum - 1) * 4 + 1].ToString();
-		int num = this.Data.getInt[0] - this.itmesMoney[(this.vehicleNum - 1) * 4 + 1];
-        if (num >= 0)
+		int moneyLeft = this.Data.getInt[0] - this.itmesMoney[(this.vehicleNum - 1) * 4 + 1];
+        if (moneyLeft >= 0)
         {
             this.Data.Money(this.itmesMoney[(this.vehicleNum - 1) * 4 + 1], 0);
             _EditorMethod.MoneyFind("Money", true, Color.white);
         }
-		if (num < 0)
+		if (moneyLeft < 0)
 		{
 			_EditorMethod.MoneyFind("Money", false, Color.grey);
 		}
@@ -488,23 +481,23 @@ public class _ChooesCar : MonoBehaviour
 		_EditorMethod.HideChooesBack(this.maskLv, 1);
 		this.displayMoney[0].text = this.itmesMoney[(this.vehicleNum - 1) * 4 + 2].ToString();
 		this.displayMoney[1].text = this.itmesDiamond[(this.vehicleNum - 1) * 4 + 2].ToString();
-		int num = this.Data.getInt[0] - this.itmesMoney[(this.vehicleNum - 1) * 4 + 2];
-		if (num >= 0)
+		int moneyLeft = this.Data.getInt[0] - this.itmesMoney[(this.vehicleNum - 1) * 4 + 2];
+		if (moneyLeft >= 0)
 		{
 			this.Data.Money(this.itmesMoney[(this.vehicleNum - 1) * 4 + 2], 0);
 			_EditorMethod.MoneyFind("Money", true, Color.white);
 		}
-		if (num < 0)
+		if (moneyLeft < 0)
 		{
 			_EditorMethod.MoneyFind("Money", false, Color.grey);
 		}
-		int num2 = this.Data.getInt[1] - this.itmesDiamond[(this.vehicleNum - 1) * 4 + 2];
-		if (num2 >= 0)
+		int diamondsLeft = this.Data.getInt[1] - this.itmesDiamond[(this.vehicleNum - 1) * 4 + 2];
+		if (diamondsLeft >= 0)
 		{
 			this.Data.Money(this.itmesDiamond[(this.vehicleNum - 1) * 4 + 2], 1);
 			_EditorMethod.MoneyFind("Diamond", true, Color.white);
 		}
-		if (num2 < 0)
+		if (diamondsLeft < 0)
 		{
 			_EditorMethod.MoneyFind("Diamond", false, Color.grey);
 		}
@@ -520,23 +513,23 @@ public class _ChooesCar : MonoBehaviour
 		_EditorMethod.HideChooesBack(this.maskLv, 2);
 		this.displayMoney[0].text = this.itmesMoney[(this.vehicleNum - 1) * 4 + 3].ToString();
 		this.displayMoney[1].text = this.itmesDiamond[(this.vehicleNum - 1) * 4 + 3].ToString();
-		int num = this.Data.getInt[0] - this.itmesMoney[(this.vehicleNum - 1) * 4 + 3];
-		if (num >= 0)
+		int moneyLeft = this.Data.getInt[0] - this.itmesMoney[(this.vehicleNum - 1) * 4 + 3];
+		if (moneyLeft >= 0)
 		{
 			this.Data.Money(this.itmesMoney[(this.vehicleNum - 1) * 4 + 3], 0);
 			_EditorMethod.MoneyFind("Money", true, Color.white);
 		}
-		if (num < 0)
+		if (moneyLeft < 0)
 		{
 			_EditorMethod.MoneyFind("Money", false, Color.grey);
 		}
-		int num2 = this.Data.getInt[1] - this.itmesDiamond[(this.vehicleNum - 1) * 4 + 3];
-		if (num2 >= 0)
+		int diamondsLeft = this.Data.getInt[1] - this.itmesDiamond[(this.vehicleNum - 1) * 4 + 3];
+		if (diamondsLeft >= 0)
 		{
 			this.Data.Money(this.itmesDiamond[(this.vehicleNum - 1) * 4 + 3], 1);
 			_EditorMethod.MoneyFind("Diamond", true, Color.white);
 		}
-		if (num2 < 0)
+		if (diamondsLeft < 0)
 		{
 			_EditorMethod.MoneyFind("Diamond", false, Color.grey);
 		}
