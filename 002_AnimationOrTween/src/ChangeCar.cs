@@ -40,11 +40,11 @@ public class ChangeCar : MonoBehaviour {
 		}
 		if (WheelNum >= 0){
 			if (tempWheelGrade!=WheelNum||(tempWheelGrade==0&&WheelNum==0)){
-				float _int = (1f+0.08f*WheelNum)/(1f+0.08f*tempWheelGrade);
+				float scale = (1f+0.08f*WheelNum)/(1f+0.08f*tempWheelGrade);
 				tempWheelGrade = WheelNum;
 				for (int i=0;i<=carWheel.Length-1;i++){
 					carWheel[i].spriteName = Wheel[Body*4+WheelNum];
-					carWheel[i].transform.localScale = (carWheel[i].transform.localScale*_int);
+					carWheel[i].transform.localScale = (carWheel[i].transform.localScale*scale);
 				}
 				Debug.Log(carWheel[1].spriteName);
 			}

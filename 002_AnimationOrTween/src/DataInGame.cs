@@ -27,10 +27,10 @@ public class DataInGame : MonoBehaviour {
 		if (MyMission.matchMode==MyMission.story){
 			_PlayerPrefs.DataSetAndGetIntArray(keyArr,valueArr);
 		}
-		int _verIndex = _PlayerPrefs.getValueFromKey(keyArr,valueArr,"Vehicle");
+		int vehicle = _PlayerPrefs.getValueFromKey(keyArr,valueArr,"Vehicle");
 		Debug.Log(valueArr[10]+string.Empty);
 		//返回结果，将其储存起来 其他脚本更新用
-		result = _EditorMethod.calculateOfProperty(_verIndex,valueArr,self,wheels,engine,transmission,bumper,propeller,fuelTank);
+		result = _EditorMethod.calculateOfProperty(vehicle,valueArr,self,wheels,engine,transmission,bumper,propeller,fuelTank);
 		aa.tempArr = result;
 		aa.tagOfGraphic = true;//状态改变
 	}

@@ -40,12 +40,12 @@ public class _Load_Scenes : MonoBehaviour {
 			}
 			if(MyMission.matchMode==MyMission.mission){
 				scene[scene.Length-1].levelName=scenes[MyMission.currentSceneMode];
-				GameObject gggg=GameObject.Find("_Select_Button_Back");
-				if(gggg==null){
+				GameObject backButton=GameObject.Find("_Select_Button_Back");
+				if(backButton==null){
 					Debug.Log("back mei you xiao shi!!!!");
 				}
-				if(gggg!=null){
-					gggg.SetActiveRecursively(false);
+				if(backButton!=null){
+					backButton.SetActiveRecursively(false);
 				}
 			}
 		}

@@ -65,17 +65,17 @@ public class _PurchaseWithMoneyAndDiamond : MonoBehaviour {
 		if(moneyValue>moneyInData||levelValue==10){
 			//Money is not enough...
 			moneyButton.GetComponent<BoxCollider>().enabled=false;
-			UISlicedSprite[]aux=moneyButton.GetComponentsInChildren<UISlicedSprite>();
-			for(int i=0;i<=aux.Length-1;i++){
-				aux[i].color=Color.gray;
+			UISlicedSprite[]sprites=moneyButton.GetComponentsInChildren<UISlicedSprite>();
+			for(int i=0;i<=sprites.Length-1;i++){
+				sprites[i].color=Color.gray;
 			}
 		}
 		//Coin is enough ,we can buy the item....
 		if(moneyValue<=moneyInData&&levelValue<10){
 			moneyButton.GetComponent<BoxCollider>().enabled=true;
-			UISlicedSprite[]aux=moneyButton.GetComponentsInChildren<UISlicedSprite>();
-			for(int i=0;i<=aux.Length-1;i++){
-				aux[i].color=Color.white;
+			UISlicedSprite[]sprites=moneyButton.GetComponentsInChildren<UISlicedSprite>();
+			for(int i=0;i<=sprites.Length-1;i++){
+				sprites[i].color=Color.white;
 			}
 		}
 		
@@ -92,30 +92,30 @@ public class _PurchaseWithMoneyAndDiamond : MonoBehaviour {
 	
 	//Purchase the component with the money....
 	void moneyPurchase(GameObject go){
-		int currentMongey=moneyInData-moneyValue;
-		Debug.Log("resule: ,"+moneyValue+","+moneyInData+","+currentMongey+component);
+		int currentMoney=moneyInData-moneyValue;
+		Debug.Log("resule: ,"+moneyValue+","+moneyInData+","+currentMoney+component);
 		_PlayerPrefs.setCurrentValues(data.getIntName,data.getInt,component+"Vehicle"+vehicleNum,levelValue+1);
-		_PlayerPrefs.setCurrentValues(data.getIntName,data.getInt,"money",currentMongey);
+		_PlayerPrefs.setCurrentValues(data.getIntName,data.getInt,"money",currentMoney);
 		updateUI();
 	}
 
 	//Purchase the component with the diamond....
 	void diamondPurchase(GameObject go){
-		int currentMongey=diamondInData-diamondValue;
+		int currentDiamond=diamondInData-diamondValue;
 		_PlayerPrefs.setCurrentValues(data.getIntName,data.getInt,component+"Vehicle"+vehicleNum,levelValue+1);
-		_PlayerPrefs.setCurrentValues(data.getIntName,data.getInt,"diamond",currentMongey);
+		_PlayerPrefs.setCurrentValues(data.getIntName,data.getInt,"diamond",currentDiamond);
 		updateUI();
 	}
 
 	void updateUI(){
 		data.gameObject.GetComponent<_componentSelection>().updateProperties();
 		if(component=="propeller"){
-			GameObject myObj=GameObject.Find("Panelm"+vehicleNum+"/SlicedSprite (car_A_3)");
-			myObj.GetComponent<UISprite>().enabled=true;
-			myObj.GetComponent<UISprite>().spriteName=spriteNames[vehicleNum-1];
+			GameObject propellerSprite=GameObject.Find("Panelm"+vehicleNum+"/SlicedSprite (car_A_3)");
+			propellerSprite.GetComponent<UISprite>().enabled=true;
+			propellerSprite.GetComponent<UISprite>().spriteName=spriteNames[vehicleNum-1];
 		}
-		_updateComponentButton p=gameObject.AddComponent<_updateComponentButton>();
-		p.displayComponent(component,"LV"+(levelValue+1));
+		_updateComponentButton button=gameObject.AddComponent<_updateComponentButton>();
+		button.displayComponent(component,"LV"+(levelValue+1));
 	}
 
 	void closeWindow(GameObject go){

@@ -34,14 +34,14 @@ public class _carSelection : MonoBehaviour {
 	void Start () {
     keyArr = GetComponent<_Data>().getIntName;
     //get current car to display
-    int currentTrain = _PlayerPrefs.getValueFromKey(keyArr, GetComponent<_Data>().getInt, "Vehicle");
+    int currentVehicle = _PlayerPrefs.getValueFromKey(keyArr, GetComponent<_Data>().getInt, "Vehicle");
 
     if (properties.Length == 0 && null != GameObject.Find("Slider"))
     {
       properties = GameObject.Find("Slider").GetComponentsInChildren<UIFilledSprite>();
     }
     
-    properties = _EditorMethod.calculategraphics(properties, currentTrain, GetComponent<_Data>().getInt, self, wheels, engine, transmission, bumper, propeller, fuelTank);
+    properties = _EditorMethod.calculategraphics(properties, currentVehicle, GetComponent<_Data>().getInt, self, wheels, engine, transmission, bumper, propeller, fuelTank);
            
 
 	}
@@ -62,8 +62,8 @@ public class _carSelection : MonoBehaviour {
         _PlayerPrefs.setCurrentValues(keyArr, GetComponent<_Data>().getInt, "Vehicle", 1);
 		gameObject.GetComponent<chooseCar_Running>().toChooseVehicle();
 
-        int currentTrain = _PlayerPrefs.getValueFromKey(keyArr, GetComponent<_Data>().getInt, "Vehicle");
-        properties = _EditorMethod.calculategraphics(properties, currentTrain, GetComponent<_Data>().getInt, self, wheels, engine, transmission, bumper, propeller, fuelTank);
+        int currentVehicle = _PlayerPrefs.getValueFromKey(keyArr, GetComponent<_Data>().getInt, "Vehicle");
+        properties = _EditorMethod.calculategraphics(properties, currentVehicle, GetComponent<_Data>().getInt, self, wheels, engine, transmission, bumper, propeller, fuelTank);
      
 	}
 	public void chooseJeep(){
@@ -72,8 +72,8 @@ public class _carSelection : MonoBehaviour {
 
 		gameObject.GetComponent<chooseCar_Running>().toChooseVehicle();
 
-        int currentTrain = _PlayerPrefs.getValueFromKey(keyArr, GetComponent<_Data>().getInt, "Vehicle");
-        properties = _EditorMethod.calculategraphics(properties, currentTrain, GetComponent<_Data>().getInt, self, wheels, engine, transmission, bumper, propeller, fuelTank);
+        int currentVehicle = _PlayerPrefs.getValueFromKey(keyArr, GetComponent<_Data>().getInt, "Vehicle");
+        properties = _EditorMethod.calculategraphics(properties, currentVehicle, GetComponent<_Data>().getInt, self, wheels, engine, transmission, bumper, propeller, fuelTank);
 	}
 	
 	public void chooseTruck(){
@@ -82,8 +82,8 @@ public class _carSelection : MonoBehaviour {
 
 		gameObject.GetComponent<chooseCar_Running>().toChooseVehicle();
 
-        int currentTrain = _PlayerPrefs.getValueFromKey(keyArr, GetComponent<_Data>().getInt, "Vehicle");
-        properties = _EditorMethod.calculategraphics(properties, currentTrain, GetComponent<_Data>().getInt, self, wheels, engine, transmission, bumper, propeller, fuelTank);
+        int currentVehicle = _PlayerPrefs.getValueFromKey(keyArr, GetComponent<_Data>().getInt, "Vehicle");
+        properties = _EditorMethod.calculategraphics(properties, currentVehicle, GetComponent<_Data>().getInt, self, wheels, engine, transmission, bumper, propeller, fuelTank);
 	}
 	
 
@@ -94,8 +94,8 @@ public class _carSelection : MonoBehaviour {
 
         gameObject.GetComponent<chooseCar_Running>().toChooseVehicle();
 
-        int currentTrain = _PlayerPrefs.getValueFromKey(keyArr, GetComponent<_Data>().getInt, "Vehicle");
-        properties = _EditorMethod.calculategraphics(properties, currentTrain, GetComponent<_Data>().getInt, self, wheels, engine, transmission, bumper, propeller, fuelTank);
+        int currentVehicle = _PlayerPrefs.getValueFromKey(keyArr, GetComponent<_Data>().getInt, "Vehicle");
+        properties = _EditorMethod.calculategraphics(properties, currentVehicle, GetComponent<_Data>().getInt, self, wheels, engine, transmission, bumper, propeller, fuelTank);
     }
 
 
@@ -106,8 +106,8 @@ public class _carSelection : MonoBehaviour {
 
         gameObject.GetComponent<chooseCar_Running>().toChooseVehicle();
 
-        int currentTrain = _PlayerPrefs.getValueFromKey(keyArr, GetComponent<_Data>().getInt, "Vehicle");
-        properties = _EditorMethod.calculategraphics(properties, currentTrain, GetComponent<_Data>().getInt, self, wheels, engine, transmission, bumper, propeller, fuelTank);
+        int currentVehicle = _PlayerPrefs.getValueFromKey(keyArr, GetComponent<_Data>().getInt, "Vehicle");
+        properties = _EditorMethod.calculategraphics(properties, currentVehicle, GetComponent<_Data>().getInt, self, wheels, engine, transmission, bumper, propeller, fuelTank);
     }
 
 

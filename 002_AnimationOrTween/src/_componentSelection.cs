@@ -26,17 +26,17 @@ public class _componentSelection : MonoBehaviour {
 
     void Start()
     {
-        int currentTrain = _PlayerPrefs.getValueFromKey(keyArr, valueArr, "Vehicle");
+        int currentVehicle = _PlayerPrefs.getValueFromKey(keyArr, valueArr, "Vehicle");
 
         properties = GameObject.Find("Slider").GetComponentsInChildren<UIFilledSprite>();
-        properties = _EditorMethod.calculategraphics(properties, currentTrain, valueArr, self, wheels, engine, transmission, bumper, propeller, fuelTank);
+        properties = _EditorMethod.calculategraphics(properties, currentVehicle, valueArr, self, wheels, engine, transmission, bumper, propeller, fuelTank);
     }
     public void updateProperties()
     {
         keyArr = GetComponent<_Data>().getIntName;
         valueArr = GetComponent<_Data>().getInt;
-        int currentTrain = _PlayerPrefs.getValueFromKey(keyArr, valueArr, "Vehicle");
+        int currentVehicle = _PlayerPrefs.getValueFromKey(keyArr, valueArr, "Vehicle");
         properties =GameObject.Find("Slider").GetComponentsInChildren<UIFilledSprite>();
-        properties = _EditorMethod.calculategraphics(properties, currentTrain, valueArr, self, wheels, engine, transmission, bumper, propeller, fuelTank);
+        properties = _EditorMethod.calculategraphics(properties, currentVehicle, valueArr, self, wheels, engine, transmission, bumper, propeller, fuelTank);
     }
 }
