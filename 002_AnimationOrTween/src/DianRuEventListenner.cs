@@ -32,7 +32,7 @@ public class DianRuEventListenner : MonoBehaviour
 		Debug.Log(points);
 		if ("-1" != points) {
 			if ("_UI_Shop" == sceneName) {		
-				int getDianRuPoints = int.Parse (points.ToString ());
+				int getDianRuPoints = int.Parse (points);
 				Debug.Log("" + getDianRuPoints);	
 				// Example: balance 50, report "30", stored 20 gives 50 + 30 - 20 = 60, and 30 is
 				// then stored. The old stored value has to be read here, before the write below
@@ -48,9 +48,9 @@ public class DianRuEventListenner : MonoBehaviour
 			} else if ("_UI_Modified" == sceneName || "_UI_SelectCar" == sceneName) {
 				// The modify and car-select scenes keep the balance in getInt[1] and show it on
 				// getTarge[1].
-				int getDianRuPoints = int.Parse (points.ToString ());
+				int getDianRuPoints = int.Parse (points);
 				Debug.Log("" + getDianRuPoints);	
-				int totalPoints = dataInData.getInt [1] + int.Parse (points.ToString ()) - PlayerPrefs.GetInt ("dianruDiamond", 0);
+				int totalPoints = dataInData.getInt [1] + int.Parse (points) - PlayerPrefs.GetInt ("dianruDiamond", 0);
 				Debug.Log (totalPoints + "ddddddddiamond");
 				PlayerPrefs.SetInt ("diamond", totalPoints);		
 				dataInData.getInt [1] = totalPoints;						
@@ -61,7 +61,7 @@ public class DianRuEventListenner : MonoBehaviour
 				// "diamond" name instead of writing getInt[1] directly.
 				int getDianRuPoints = int.Parse (points);
 				Debug.Log("" + getDianRuPoints);	
-				int totalPoints = dataInData.getInt [1] + int.Parse (points.ToString ()) - PlayerPrefs.GetInt ("dianruDiamond", 0);
+				int totalPoints = dataInData.getInt [1] + int.Parse (points) - PlayerPrefs.GetInt ("dianruDiamond", 0);
 				Debug.Log (totalPoints + "ddddddddiamond");
 				PlayerPrefs.SetInt ("diamond", totalPoints);		
 				_PlayerPrefs.setCurrentValues (dataInData.getIntName, dataInData.getInt, "diamond", totalPoints);						

@@ -29,15 +29,14 @@ public class YouMiListenner : MonoBehaviour
 	/// </summary>
 	public void getYouMiPoints (string points)
 	{
-		string pointsForString=points.ToString ();
-		Debug.Log(points.ToString());
+		Debug.Log(points);
 		if ("_UI_Shop" == sceneName) {		
-		int getYouMiPoints = int.Parse (points.ToString ());
+		int getYouMiPoints = int.Parse (points);
 			Debug.Log("" + getYouMiPoints);	
 			// Example: balance 40, report "7", stored 3 gives 40 + 7 - 3 = 44, and 7 is then
 			// stored. The shop keeps the balance in itemAllInt[7] and mirrors it in money[0] and
 			// its label.
-			int totalPoints = dataInShop.itemAllInt [7] + int.Parse (points.ToString ()) - PlayerPrefs.GetInt ("youmiDiamond", 0);
+			int totalPoints = dataInShop.itemAllInt [7] + int.Parse (points) - PlayerPrefs.GetInt ("youmiDiamond", 0);
 			Debug.Log (totalPoints + "ddddddddiamond");
 			PlayerPrefs.SetInt ("diamond", totalPoints);
 			dataInShop.itemAllInt [7] = totalPoints;	
@@ -46,9 +45,9 @@ public class YouMiListenner : MonoBehaviour
 			PlayerPrefs.SetInt ("youmiDiamond", getYouMiPoints);
 			Debug.Log ("aaa"+totalPoints);
 		} else if ("_UI_Modified" == sceneName || "_UI_SelectCar" == sceneName) {
-			int getYouMiPoints = int.Parse (points.ToString ());
+			int getYouMiPoints = int.Parse (points);
 			Debug.Log("" + getYouMiPoints);	
-			int totalPoints = dataInData.getInt [1] + int.Parse (points.ToString ()) - PlayerPrefs.GetInt ("youmiDiamond", 0);
+			int totalPoints = dataInData.getInt [1] + int.Parse (points) - PlayerPrefs.GetInt ("youmiDiamond", 0);
 			Debug.Log (totalPoints + "ddddddddiamond");
 			PlayerPrefs.SetInt ("diamond", totalPoints);		
 			dataInData.getInt [1] = totalPoints;						
@@ -57,13 +56,13 @@ public class YouMiListenner : MonoBehaviour
 		}else {
 			// Scenes other than the three named hand the total to _PlayerPrefs.setCurrentValues
 			// under "diamond".
-			int getDianRuPoints = int.Parse (points.ToString ());
-			Debug.Log("" + getDianRuPoints);	
-			int totalPoints = dataInData.getInt [1] + int.Parse (points.ToString ()) - PlayerPrefs.GetInt ("youmiDiamond", 0);
+			int getYouMiPoints = int.Parse (points);
+			Debug.Log("" + getYouMiPoints);	
+			int totalPoints = dataInData.getInt [1] + int.Parse (points) - PlayerPrefs.GetInt ("youmiDiamond", 0);
 			Debug.Log (totalPoints + "ddddddddiamond");
 			PlayerPrefs.SetInt ("diamond", totalPoints);		
 			_PlayerPrefs.setCurrentValues (dataInData.getIntName, dataInData.getInt, "diamond", totalPoints);						
-			PlayerPrefs.SetInt ("youmiDiamond", getDianRuPoints);
+			PlayerPrefs.SetInt ("youmiDiamond", getYouMiPoints);
 		}
 	}
 
