@@ -14,7 +14,6 @@ public class collisionjiance : MonoBehaviour {
 	private HashSet<Rigidbody> limp = new HashSet<Rigidbody>();
 
 	public virtual void OnTriggerEnter (Collider other){
-		var present = true;
 		
 		if (other.gameObject.name == "Bip01 Pelvis" || other.gameObject.name == "Bip01 L Thigh" || other.gameObject.name == "Bip01 R Thigh" ||
 			other.gameObject.name == "Bip01 L Calf" || other.gameObject.name == "Bip01 R Calf" || other.gameObject.name == "Bip01 Neck" ||
@@ -36,7 +35,7 @@ public class collisionjiance : MonoBehaviour {
 			if(other.gameObject.GetComponent("Animation") != null)
 			{
 			
-				if( other.animation.isPlaying == present )
+				if( other.animation.isPlaying )
 				{
 				
 			

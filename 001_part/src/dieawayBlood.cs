@@ -4,7 +4,7 @@ using UnityEngine;
 public class dieawayBlood : MonoBehaviour {
 	public float time;
 	public virtual void Update (){
-		time += Time.deltaTime * 1;
+		time += Time.deltaTime;
 		if (time>=Random.Range(1,2) + 1) {
 			Destroy(gameObject);
 		}

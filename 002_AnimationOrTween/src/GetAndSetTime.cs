@@ -30,7 +30,6 @@ public class GetAndSetTime : MonoBehaviour {
 			} 
 		}else if (count==0){
 			if (GameObject.Find("Music1")!=null){
-				GameObject.Find("Music1");
 				GameObject.Find("Music1").name = "Music";
 			}
 			DontDestroyOnLoad(GameObject.Find("Music"));

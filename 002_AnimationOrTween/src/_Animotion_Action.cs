@@ -22,7 +22,7 @@ public class _Animotion_Action : MonoBehaviour {
 		yield return new WaitForSeconds(waitTime);
 		GameObject go = GameObject.FindGameObjectWithTag("renren");
 		if (sceneName=="_UI_Main" && go!=null){
-			Destroy(go.gameObject);
+			Destroy(go);
 		}
 		Application.LoadLevel(sceneName);
 	}

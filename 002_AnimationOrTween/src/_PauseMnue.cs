@@ -14,11 +14,10 @@ public class _PauseMnue : MonoBehaviour {
 	}
 
 	void SomeTimeWeAreWait(GameObject obj){
-		string s = obj.name;
 		for (int i=0;i<3;i++) {
 			go [i].GetComponent<BoxCollider> ().enabled = false;
 		}
-		SendMessage (s);
+		SendMessage (obj.name);
 	}
 
 	void PauseResumeGame(){
@@ -30,7 +29,7 @@ public class _PauseMnue : MonoBehaviour {
 	void PauseRestart(){
 		Time.timeScale = 1.0f;
 		Debug.Log ("Restart the game in here!!!");
-		string a = GameObject.Find ("Data").GetComponent <_Data> ().scenes;
+		string scene = GameObject.Find ("Data").GetComponent <_Data> ().scenes;
 		if (MyMission.matchMode == MyMission.story) {
 			aa.numberOfHit = 0;
 			aa.numberOfMummy = 0;
@@ -44,7 +43,7 @@ public class _PauseMnue : MonoBehaviour {
 			MyMission.numberOfEnergy = 0;
 			MyMission.numberOfProp = 0;
 		}
-		Application.LoadLevel (a);
+		Application.LoadLevel (scene);
 	}
 
 	void PauseMainMenu(){

@@ -50,7 +50,7 @@ public class _StartAll : MonoBehaviour {
             GameObject renrenObject = GameObject.FindGameObjectWithTag("renren");
             if (renrenObject != null)
             {
-                Destroy(renrenObject.gameObject);
+                Destroy(renrenObject);
             }
             Application.LoadLevel("_UI_Main");
         }

@@ -161,7 +161,7 @@ public class _carSelection : MonoBehaviour {
         GameObject go = GameObject.FindGameObjectWithTag("renren");
         if(go!=null)
         {   
-            Destroy(go.gameObject);
+            Destroy(go);
         }
         Application.LoadLevel("_UI_Main");
     }

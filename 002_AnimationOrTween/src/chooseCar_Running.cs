@@ -25,7 +25,7 @@ public class chooseCar_Running : MonoBehaviour {
         Debug.Log("terrainNum : " + number);
         if (terrains.Length > 0)
         {
-            GameObject a = (GameObject)Instantiate(terrains[number], new Vector3(-8, 0, 0), Quaternion.identity);
+            Instantiate(terrains[number], new Vector3(-8, 0, 0), Quaternion.identity);
         }
     }
     public void toChooseVehicle() {
@@ -121,9 +121,9 @@ public class chooseCar_Running : MonoBehaviour {
                 GameObject.Find("bumper_box").collider.enabled = true;
                 if (bumper == 3) {
                     GameObject saw = GameObject.Find("saw");
-                    Renderer[] renderers1 = saw.GetComponentsInChildren<Renderer>();
-                    for (int j = 0; j <= renderers1.Length - 1; j++) {
-                        renderers1[j].enabled = true;
+                    Renderer[] renderers = saw.GetComponentsInChildren<Renderer>();
+                    for (int j = 0; j <= renderers.Length - 1; j++) {
+                        renderers[j].enabled = true;
                     }
                     saw.animation.enabled = true;
                     saw.animation.Play();

@@ -63,7 +63,7 @@ public class collisionJiance : MonoBehaviour {
                     {
 						foreach (Rigidbody rid in rids) {
 
-							rid.GetComponent<Rigidbody>().isKinematic = false;
+							rid.isKinematic = false;
 						}
 					} else if (rids == null) {
                         UnityEngine.Debug.LogError(rids);

@@ -24,7 +24,7 @@ public class componentDisplay : MonoBehaviour {
             {
                 if (dataKey[a] == "wheelsVehicle1")
                 {
-                    thisSpr.spriteName = SprNameLv[dataValue[a]+0 +4*(vehicleNum-1)];
+                    thisSpr.spriteName = SprNameLv[dataValue[a] + 4 * (vehicleNum - 1)];
                     thisSpr.color = Color.white;
                     thisSpr.MakePixelPerfect();
                     UILabel thisLabel = _EditorFind.FindUI_L(gameObject, "SprLabel");
@@ -63,7 +63,7 @@ public class componentDisplay : MonoBehaviour {
             {
                 if (dataKey[a] == "wheelsVehicle1")
                 {
-                    thisSpr.spriteName = SprNameLv[dataValue[a] + 0 + 4 * (vehicleNum - 1)];
+                    thisSpr.spriteName = SprNameLv[dataValue[a] + 4 * (vehicleNum - 1)];
                     thisSpr.color = Color.black;
                 }
                 else if (dataKey[a] == "wheelsVehicle2")
