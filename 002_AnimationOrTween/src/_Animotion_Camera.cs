@@ -12,43 +12,43 @@ public class _Animotion_Camera : MonoBehaviour {
 			StartCoroutine(Management(i));
 		}
 	}
-	IEnumerator Management(int _int){
-		yield return new WaitForSeconds(actionCamera[_int].cameraTimer);
-		if (actionCamera[_int].cameraEffects==1){
-			BlurEffect(true,(int)actionCamera[_int].minMax);
+	IEnumerator Management(int index){
+		yield return new WaitForSeconds(actionCamera[index].cameraTimer);
+		if (actionCamera[index].cameraEffects==1){
+			BlurEffect(true,(int)actionCamera[index].minMax);
 		}
-		if (actionCamera[_int].cameraEffects==2){
-			GrayscaleEffect(true,actionCamera[_int].minMax);
+		if (actionCamera[index].cameraEffects==2){
+			GrayscaleEffect(true,actionCamera[index].minMax);
 		}
-		if (actionCamera[_int].cameraEffects==3){
-			StartCoroutine(ScreenOverlayEffect(actionCamera[_int].minMax,actionCamera[_int].cameraOverTimer));
+		if (actionCamera[index].cameraEffects==3){
+			StartCoroutine(ScreenOverlayEffect(actionCamera[index].minMax,actionCamera[index].cameraOverTimer));
 		}
-		StartCoroutine(ManagementSoso(_int));
+		StartCoroutine(ManagementSoso(index));
 	}
-	IEnumerator ManagementSoso(int _int){
-		yield return new WaitForSeconds(actionCamera[_int].cameraOverTimer);
-		if (actionCamera[_int].cameraEffects==1){
+	IEnumerator ManagementSoso(int index){
+		yield return new WaitForSeconds(actionCamera[index].cameraOverTimer);
+		if (actionCamera[index].cameraEffects==1){
 			BlurEffect(false,0);
 		}
-		if (actionCamera[_int].cameraEffects==2){
+		if (actionCamera[index].cameraEffects==2){
 			GrayscaleEffect(false,0);
 		}
 	}
-	void GrayscaleEffect(bool cannot,float SomeInt){
-		cameraAct.GetComponent<GrayscaleEffect>().enabled = cannot;
-		cameraAct.GetComponent<GrayscaleEffect>().rampOffset = SomeInt;
+	void GrayscaleEffect(bool on,float rampOffset){
+		cameraAct.GetComponent<GrayscaleEffect>().enabled = on;
+		cameraAct.GetComponent<GrayscaleEffect>().rampOffset = rampOffset;
 	}
-	void BlurEffect(bool cannot,int SomeInt){
-		cameraAct.GetComponent<BlurEffect>().enabled = cannot;
-		cameraAct.GetComponent<BlurEffect>().iterations = SomeInt;
+	void BlurEffect(bool on,int iterations){
+		cameraAct.GetComponent<BlurEffect>().enabled = on;
+		cameraAct.GetComponent<BlurEffect>().iterations = iterations;
 	}
-	IEnumerator ScreenOverlayEffect(float a,float glowTimer){
+	IEnumerator ScreenOverlayEffect(float intensity,float glowTimer){
 		yield return new WaitForSeconds(glowTimer*0.3f);
-		cameraAct.GetComponent<ScreenOverlay>().intensity = a*0.3f;
+		cameraAct.GetComponent<ScreenOverlay>().intensity = intensity*0.3f;
 		yield return new WaitForSeconds(glowTimer*0.6f);
-		cameraAct.GetComponent<ScreenOverlay>().intensity = a*0.6f;
+		cameraAct.GetComponent<ScreenOverlay>().intensity = intensity*0.6f;
 		yield return new WaitForSeconds(glowTimer);
-		cameraAct.GetComponent<ScreenOverlay>().intensity = a;
+		cameraAct.GetComponent<ScreenOverlay>().intensity = intensity;
 	}
 	[System.Serializable]
 	public class ActionCamera{

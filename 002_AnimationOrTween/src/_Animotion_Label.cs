@@ -11,15 +11,15 @@ public class _Animotion_Label : MonoBehaviour {
 			StartCoroutine(ActionLabelText(i));
 		}
 	}
-	IEnumerator ActionLabelText(int thisArr){
-		yield return new WaitForSeconds(actionLabel[thisArr].actionLabelTime);
-		uiLabel.text = actionLabel[thisArr].actionLabel;
-		StartCoroutine(ActionLabelOverTime(thisArr));
+	IEnumerator ActionLabelText(int index){
+		yield return new WaitForSeconds(actionLabel[index].actionLabelTime);
+		uiLabel.text = actionLabel[index].actionLabel;
+		StartCoroutine(ActionLabelOverTime(index));
 	}
-	IEnumerator ActionLabelOverTime(int thisArr){
-		yield return new WaitForSeconds(actionLabel[thisArr].maintainTime);
+	IEnumerator ActionLabelOverTime(int index){
+		yield return new WaitForSeconds(actionLabel[index].maintainTime);
 		uiLabel.text = " ";
-		Debug.Log(actionLabel[thisArr].maintainTime);
+		Debug.Log(actionLabel[index].maintainTime);
 	}
 
 	[System.Serializable]

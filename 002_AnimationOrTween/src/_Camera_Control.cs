@@ -23,19 +23,19 @@ public class _Camera_Control : MonoBehaviour {
 	}
 	void SliderControl(){
 		if (aa.sliderValue!=null){
-			float[] _float = aa.sliderValue;
-			for (int _int=0;_int<=slider.Length-1;_int++){
-				slider[_int].sliderValue = _float[_int];
-				slider[_int].sliderName.fillAmount = slider[_int].sliderValue;
+			float[] values = aa.sliderValue;
+			for (int i=0;i<=slider.Length-1;i++){
+				slider[i].sliderValue = values[i];
+				slider[i].sliderName.fillAmount = slider[i].sliderValue;
 			}
 		}
 	}
 	void StatisticsChange(){
 		if (aa.statistics!=null){
-			string[] _string = aa.statistics;
-			for (int _int=0;_int<=statistics.Length-1;_int++){
-				statistics[_int].labelValue = _string[_int];
-				statistics[_int].labelName.text = statistics[_int].labelValue;
+			string[] texts = aa.statistics;
+			for (int i=0;i<=statistics.Length-1;i++){
+				statistics[i].labelValue = texts[i];
+				statistics[i].labelName.text = statistics[i].labelValue;
 			}
 		}
 	}
