@@ -59,28 +59,10 @@ public class _Shop_Soso : MonoBehaviour {
         someTrue = false;
     }
 
-
-
-
-    
     public void DisplayText() {
         readThis.text = thisText[itemsID];
     
     }
-
-
-
-
-
-
-
-
-
-
-
-
-
-
 
     private void MoneySoso() {
         money[1] = itemAllInt[2];
@@ -90,8 +72,6 @@ public class _Shop_Soso : MonoBehaviour {
             moneyLabel[a].text = money[a].ToString();
         }
     }
-
-
 
     private void ChooesOver() {
         Debug.Log(someTrue);
@@ -129,8 +109,6 @@ public class _Shop_Soso : MonoBehaviour {
         money[2]=itemAllInt[3];
     }
 
-
-
     private void Purchase(int a) {
         Debug.Log("caocaocaocaocao: "+a);
         itemAllInt[a] = itemAllInt[a] + 1;
@@ -142,25 +120,5 @@ public class _Shop_Soso : MonoBehaviour {
         }
         _PlayerPrefs.DataSetInt(itemAllname, itemAllInt);
     }
-
-
-
-
-
-
-
-
-
-
-
-
-
-
-
-
-
-
-
-
 
 }
