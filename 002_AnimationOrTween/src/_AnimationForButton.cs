@@ -52,8 +52,7 @@ public class _AnimationForButton : MonoBehaviour {
 		skip.SetActiveRecursively(false);
 		UIEventListener.Get (skip).onClick 		+= toSkip ;
 		StartCoroutine(doAnimation());
-		GameObject gameobject=GameObject.FindGameObjectWithTag("TeachingForJiPin");
-		tjp = gameobject.GetComponent<_TeachingInJiPin>();
+		tjp = GameObject.FindGameObjectWithTag("TeachingForJiPin").GetComponent<_TeachingInJiPin>();
 			// Every tip starts hidden; tips must be at least as long as backgrounds.
 			for(int i=0;i<=backgrounds.Length-1;i++)
 			{
@@ -232,7 +231,7 @@ public class _AnimationForButton : MonoBehaviour {
 	/// and tips until a coroutine calls appearInGame. A press on any other button, or the release
 	/// of one just pressed, only resets the time scale.
 	/// </summary>
-	private void doRefactForGame(GameObject go,bool tag)
+	private void doRefactForGame(GameObject go,bool pressed)
 	{
 		if(scenes==2)
 		{

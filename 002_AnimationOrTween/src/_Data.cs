@@ -52,7 +52,6 @@ public class _Data : MonoBehaviour
 			}
 			Debug.Log(this.getTarge.Length + ", " + this.getInt.Length + "!!!!!");
 		}
-		yield break;
 	}
 
 	public void Money(int Money, int a)

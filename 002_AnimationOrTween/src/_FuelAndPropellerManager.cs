@@ -54,8 +54,8 @@ public class _FuelAndPropellerManager : MonoBehaviour {
 		_propellerOr_fuelTank.spriteName="_UI_Mask_Lv3_"+componentNameInThis;
 		Debug.Log("level : "+levelValue);
 		_EditorMethod.setUIInPropellerAndFuelTank(coins,diamond,coinsValueButton,diamondButton,level,moneyValue,diamondValue,levelValue);
-		_PurchaseWithMoneyAndDiamond mm=propellerAndFuelTank.GetComponent<_PurchaseWithMoneyAndDiamond>();
-		mm.setSchedule(moneyValue,diamondValue,componentName,vehicleNum,levelValue);
+		_PurchaseWithMoneyAndDiamond purchase=propellerAndFuelTank.GetComponent<_PurchaseWithMoneyAndDiamond>();
+		purchase.setSchedule(moneyValue,diamondValue,componentName,vehicleNum,levelValue);
 	}
 	
 	void getSchedule(){

@@ -73,7 +73,7 @@ public class _Load_Scenes : MonoBehaviour {
 
 		if (scene[i].button==button)
 		{
-			if((data!=null))
+			if(data!=null)
 			{
 				// These mode branches use the mode from before this click; a mode button updates
 				// matchMode only further down.

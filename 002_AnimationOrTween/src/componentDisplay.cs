@@ -27,8 +27,7 @@ public class componentDisplay : MonoBehaviour {
                     thisSpr.spriteName = SprNameLv[dataValue[a] + 4 * (vehicleNum - 1)];
                     thisSpr.color = Color.white;
                     thisSpr.MakePixelPerfect();
-                    UILabel thisLabel = _EditorFind.FindUI_L(gameObject, "SprLabel");
-                    thisLabel.text = "LV" + dataValue[a];
+                    _EditorFind.FindUI_L(gameObject, "SprLabel").text = "LV" + dataValue[a];
                 }
                 else if (dataKey[a] == "wheelsVehicle2")
                 {
@@ -36,16 +35,14 @@ public class componentDisplay : MonoBehaviour {
                     thisSpr.spriteName = SprNameLv[dataValue[a] + 4 * (vehicleNum - 1)];
                     thisSpr.color = Color.white;
                     thisSpr.MakePixelPerfect();
-                    UILabel thisLabel = _EditorFind.FindUI_L(gameObject, "SprLabel");
-                    thisLabel.text = "LV" + dataValue[a];
+                    _EditorFind.FindUI_L(gameObject, "SprLabel").text = "LV" + dataValue[a];
                 }
                 else if (dataKey[a] == "wheelsVehicle3")
                 {
                     thisSpr.spriteName = SprNameLv[dataValue[a] + 4 * (vehicleNum - 1)];
                     thisSpr.color = Color.white;
                     thisSpr.MakePixelPerfect();
-                    UILabel thisLabel = _EditorFind.FindUI_L(gameObject, "SprLabel");
-                    thisLabel.text = "LV" + dataValue[a];
+                    _EditorFind.FindUI_L(gameObject, "SprLabel").text = "LV" + dataValue[a];
                 }
                 
                 else{
@@ -55,8 +52,7 @@ public class componentDisplay : MonoBehaviour {
                     }
                     thisSpr.color = Color.white;
                     thisSpr.MakePixelPerfect();
-                    UILabel thisLabel = _EditorFind.FindUI_L(gameObject, "SprLabel");
-                    thisLabel.text = "LV" + dataValue[a];
+                    _EditorFind.FindUI_L(gameObject, "SprLabel").text = "LV" + dataValue[a];
                 }
             }
             else if (0 == _PlayerPrefs.getValueFromKey(dataKey, dataValue, dataKey[a]) && currentComponent + "Vehicle" + vehicleNum == dataKey[a])
